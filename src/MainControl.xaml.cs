@@ -4,8 +4,52 @@ using System.Windows.Controls;
 
 namespace Ixtelin.AvaT2.UI
 {
-	public partial class MainControl : UserControl, CommonNavigationalPropertiesInterface, IMacro
+	public partial class MainControl : UserControl, CommonNavigationalPropertiesInterface, IMacro, ICustomizeView
 	{
+		public MainControl()
+		{
+		}
+
+		/// <summary>
+		/// Builds the panel for editing the given macro.
+		/// </summary>
+		public MainControl(string forMacro)
+		{
+			ForMacro = forMacro;
+		}
+
+		public string ForMacro { get; }
+
+		/// <summary>
+		/// The model the host hands the panel; it is the panel's DataContext.
+		/// </summary>
+		public object PluginModelObject
+		{
+			get
+			{
+				return DataContext;
+			}
+			set
+			{
+				DataContext = value;
+			}
+		}
+
+		/// <summary>
+		/// The panel is its own customize view.
+		/// </summary>
+		public ICustomizeView GetCustomizeView
+		{
+			get
+			{
+				return this;
+			}
+		}
+
+		public void InitializePlugin()
+		{
+			InitializeComponent();
+		}
 	}
 	public class RzAvaT2UI : PluginBase
 	{
